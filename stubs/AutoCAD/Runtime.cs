@@ -16,9 +16,6 @@ namespace Autodesk.AutoCAD.Runtime
     {
         public CommandMethodAttribute(string globalName)
         {
-            GlobalName = globalName;
         }
-
-        public string GlobalName { get; }
     }
 }
