@@ -68,8 +68,8 @@ namespace SelmeTix
 
 
         /// <summary>
-        /// Also exposed as a command, and nothing here checks whether a tab with MY_TAB_ID already
-        /// exists, so running it again adds a second copy of the tab.
+        /// Also exposed as a command; while a tab with MY_TAB_ID exists, running it again adds
+        /// nothing.
         /// </summary>
         [CommandMethod("LOADHWKRibbon")]
         public void createRibbon()
@@ -77,6 +77,13 @@ namespace SelmeTix
             // Assumes the ribbon palette set exists; when called through ItemInitialized this
             // holds because ComponentManager.Ribbon was checked first.
             Autodesk.Windows.RibbonControl ribCon = RibbonServices.RibbonPaletteSet.RibbonControl;
+            foreach (RibbonTab tab in ribCon.Tabs)
+            {
+                if (MY_TAB_ID.Equals(tab.Id))
+                {
+                    return;
+                }
+            }
 
             RibbonTab ribTab = new RibbonTab();
             ribTab.Title = "SELLENEXSoft";
@@ -729,8 +736,7 @@ namespace SelmeTix
 
 
         /// <summary>
-        /// Removes only the first tab whose Id matches, then stops; after running LOADHWKRibbon
-        /// twice, a second call is needed for the other copy.
+        /// Removes only the first tab whose Id matches, then stops.
         /// </summary>
         [CommandMethod("UNLOADHWKRibbon")]
         public void removeRibbon()
@@ -738,9 +744,8 @@ namespace SelmeTix
             Autodesk.Windows.RibbonControl ribCon = RibbonServices.RibbonPaletteSet.RibbonControl;
             for (int kx = 0; kx < ribCon.Tabs.Count; kx++)
             {
-                // Uses Id.Equals, so a tab with a null Id would throw here before the loop reaches
-                // this tab.
-                if (ribCon.Tabs[kx].Id.Equals(MY_TAB_ID))
+                // Compares from MY_TAB_ID, so a tab with a null Id is passed over.
+                if (MY_TAB_ID.Equals(ribCon.Tabs[kx].Id))
                 {
                     // Breaking right after Remove matters, since removing shifts later tabs down
                     // and continuing with kx would skip one.
